@@ -56,6 +56,8 @@ namespace GMA_LogMaster
             this.connectionListView.LargeImageList.Images.Add("active", Properties.Resources.statusGreen);
             this.connectionListView.LargeImageList.Images.Add("alert", Properties.Resources.statusYellow);
             this.connectionListView.LargeImageList.Images.Add("error", Properties.Resources.statusRed);
+
+            RenvaNex.MsUpdateCheckApi.UpdateCheck();
         }
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
@@ -158,7 +160,7 @@ namespace GMA_LogMaster
         private string GetFilename(DateTime timestamp, string sender)
         {
             string name = (sender != "combined" ? string.Join("", this._LogWorkerLabels[sender].Split(Path.GetInvalidFileNameChars())).Replace(" ", "-").Trim() : "");
-            string path = Properties.Settings.Default.filenamePattern;
+            string path = Properties.Settings.Default.filenamePattern.Replace('\\', Path.DirectorySeparatorChar);
             path = path.Replace("date", timestamp.ToString("yyyy-MM-dd"));
             path = path.Replace("ip", sender);
             path = path.Replace("name", name);
@@ -332,6 +334,7 @@ namespace GMA_LogMaster
 
             _LogWorkerLabels[IP] = Name;
             _LogWorker[IP] = new MsGrandmaConsoleListener(IP);
+            _LogWorker[IP].RestartAfterMillis = (int)(Properties.Settings.Default.retryInterval * 1000);
             _LogWorker[IP].LogReceived += DoLogReceived;
             _LogWorker[IP].HandleException += DoHandleException;
             _LogWorker[IP].StartListening();
@@ -415,9 +418,9 @@ namespace GMA_LogMaster
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 Properties.Settings.Default.baseFolder = dialog.SelectedPath;
-                if (Properties.Settings.Default.baseFolder.LastIndexOf('\\') < Properties.Settings.Default.baseFolder.Length - 1)
+                if (Properties.Settings.Default.baseFolder.LastIndexOf(Path.DirectorySeparatorChar) < Properties.Settings.Default.baseFolder.Length - 1)
                 {
-                    Properties.Settings.Default.baseFolder += "\\";
+                    Properties.Settings.Default.baseFolder += Path.DirectorySeparatorChar;
                 }
                 Properties.Settings.Default.Save();
             }

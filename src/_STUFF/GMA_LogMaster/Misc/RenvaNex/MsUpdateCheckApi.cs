@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -38,7 +39,7 @@ namespace RenvaNex
             {
                 PingParameter param = (PingParameter)parameter;
 
-                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create("https://api.toolsmith.example/updatecheck/");
+                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(ConfigurationManager.AppSettings["updateCheckUrl"] ?? "https://api.toolsmith.example/updatecheck/");
                 httpRequest.ContentType = "application/octet-stream";
                 httpRequest.Method = "POST";
 
