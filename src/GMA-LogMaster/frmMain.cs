@@ -103,11 +103,11 @@ namespace GMA_LogMaster
             }
             Properties.Settings.Default.Reload();
 
-            string[] connections = Properties.Settings.Default.connectionList.Split(new string[] { "\t\t" }, StringSplitOptions.RemoveEmptyEntries);
-            foreach (string connection in connections)
+            // "ip\tname\t\t" each; the name may be empty and the last tabs trimmed
+            foreach (Match connection in Regex.Matches(Properties.Settings.Default.connectionList, "([^\t]+)\t?([^\t]*)"))
             {
-                string IP = connection.Split('\t')[0];
-                string Name = connection.Split('\t')[1];
+                string IP = connection.Groups[1].Value;
+                string Name = connection.Groups[2].Value;
                 this.AddWorker(IP, Name);
             }
 

@@ -112,7 +112,9 @@ namespace GMA_LogMaster.Tests
         public void ClosingAsksThenSavesConnectionsAndOptionsForTheNextStart()
         {
             Start();
+            AddConnection("127.0.0.7", "");
             PlayConsole("127.0.0.6");
+            AddConnection("127.0.0.8", "");
             Get<ComboBox>(Form, "filenamePatternComboBox").SelectedItem = "ip\\date_gma2log.txt";
 
             Assert.Equal("Really close and disconnect?", Dialog(DialogResult.No, Form.Close));
@@ -121,9 +123,11 @@ namespace GMA_LogMaster.Tests
             Assert.False(Form.Visible);
 
             Properties.Settings.Default.Reload();
-            Assert.StartsWith("127.0.0.6\tFOH", Properties.Settings.Default.connectionList);
+            Assert.StartsWith("127.0.0.7\t\t\t127.0.0.6\tFOH\t\t127.0.0.8", Properties.Settings.Default.connectionList);
             Start();
+            Assert.Equal("127.0.0.7", Item("127.0.0.7").Text);
             Assert.Equal("FOH @ 127.0.0.6", Item("127.0.0.6").Text);
+            Assert.Equal("127.0.0.8", Item("127.0.0.8").Text);
             Assert.Equal("ip\\date_gma2log.txt", Get<ComboBox>(Form, "filenamePatternComboBox").SelectedItem);
         }
 

@@ -27,6 +27,7 @@ namespace GMA_LogMaster.Tests
         protected ProgramTest()
         {
             Directory.CreateDirectory(Folder);
+            _ = Properties.Settings.Default.connectionList; // Mono's Reset leaves values that were not read yet
             Properties.Settings.Default.Reset();
             Properties.Settings.Default.appVersion = Version;
             Properties.Settings.Default.baseFolder = Folder;
