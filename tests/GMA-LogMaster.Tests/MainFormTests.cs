@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -6,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using RenvaNex.GrandmaTools;
 using SQLite;
 using Xunit;
 
@@ -95,15 +97,29 @@ namespace GMA_LogMaster.Tests
         [Fact]
         public void RemovingAConsoleDisconnectsItAndPutsItBackIntoTheInputs()
         {
+            Properties.Settings.Default.retryInterval = 1;
+            Properties.Settings.Default.Save();
             Start();
             TcpClient console = PlayConsole("127.0.0.5");
-            Item("127.0.0.5").Selected = true;
+            console.ReceiveTimeout = 5000;
 
+            // stopped and started again within the retry interval, its listener keeps one connection
+            MsGrandmaConsoleListener listener = Get<Dictionary<string, MsGrandmaConsoleListener>>(Form, "_LogWorker")["127.0.0.5"];
+            var again = _Console.AcceptTcpClientAsync();
+            listener.StopListening();
+            Assert.Equal(0, console.GetStream().Read(new byte[1], 0, 1));
+            listener.StartListening();
+            Assert.True(WaitFor(() => again.IsCompleted));
+            var third = _Console.AcceptTcpClientAsync();
+            Assert.False(WaitFor(() => third.IsCompleted, 2000), "the stopped loop connected again");
+
+            Item("127.0.0.5").Selected = true;
             Get<Button>(Form, "removeConnectionButton").PerformClick();
 
             Assert.Null(Item("127.0.0.5"));
             Assert.Equal("127.0.0.5", Get<TextBox>(Form, "addConnectionIpInput").Text);
             Assert.Equal("FOH", Get<TextBox>(Form, "addConnectionNameInput").Text);
+            console = again.Result;
             console.ReceiveTimeout = 5000;
             Assert.Equal(0, console.GetStream().Read(new byte[1], 0, 1));
         }

@@ -22,7 +22,7 @@ namespace GMA_LogMaster.Tests
         protected static readonly string Version = FileVersionInfo.GetVersionInfo(typeof(frmMain).Assembly.Location).ProductVersion;
         protected readonly string Folder = Path.Combine(Path.GetTempPath(), "gma2logmaster-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         protected frmMain Form;
-        private TcpListener _Console;
+        protected TcpListener _Console;
 
         protected ProgramTest()
         {

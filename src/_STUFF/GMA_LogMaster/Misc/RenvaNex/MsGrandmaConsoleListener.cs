@@ -39,6 +39,7 @@ namespace RenvaNex.GrandmaTools
         private string _ConnectionIP;
         private int _ConnectionPort = 30001;
         private TcpClient _Socket;
+        private int _Run;
 
         public int RestartAfterMillis = 5000;
 
@@ -68,7 +69,8 @@ namespace RenvaNex.GrandmaTools
 
         public void StartListening()
         {
-            Task.Run(new Action(ListeningLoop));
+            int run = ++_Run;
+            Task.Run(() => ListeningLoop(run));
         }
 
         public void StopListening()
@@ -78,14 +80,14 @@ namespace RenvaNex.GrandmaTools
             IsConnected = false;
         }
 
-        private void ListeningLoop()
+        private void ListeningLoop(int run)
         {
             IsConnected = false;
             IsRunning = true;
 
             if (_Socket != null) _Socket.Close();
 
-            while (IsRunning)
+            while (IsRunning && run == _Run)
             {
                 try
                 {
@@ -107,7 +109,7 @@ namespace RenvaNex.GrandmaTools
                         Message = LastLogMessage
                     });
 
-                    while (IsRunning)
+                    while (IsRunning && run == _Run)
                     {
                         string message = null;
                         try
@@ -139,6 +141,7 @@ namespace RenvaNex.GrandmaTools
                 }
                 catch (Exception ex)
                 {
+                    if (run != _Run) return; // started again: a newer loop owns the socket
                     LastError = ex.InnerException != null ? ex.InnerException : ex;
 
                     if (IsRunning)
@@ -158,6 +161,7 @@ namespace RenvaNex.GrandmaTools
                 System.Threading.Thread.Sleep(RestartAfterMillis);
             }
 
+            if (run != _Run) return;
             _Socket?.Close();
             _Socket = null;
         }
