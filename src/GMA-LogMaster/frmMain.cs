@@ -172,7 +172,7 @@ namespace GMA_LogMaster
             MsGrandmaConsoleListener.LogReceivedEventArgs args = (MsGrandmaConsoleListener.LogReceivedEventArgs)e;
 
             string fileCombined = GetFilename(args.Timestamp, "combined");
-            string fileIndividual = GetFilename(args.Timestamp, args.Sender.ToString());
+            string fileIndividual = GetFilename(args.Timestamp, args.Sender);
 
             string logLine = "";
             logLine += (Properties.Settings.Default.saveIndividualLogWithTimestamp ? args.Timestamp.ToString("yyyy-MM-dd HH:mm:ss.ffff") + "\t" : "");

@@ -52,7 +52,7 @@ namespace RenvaNex
                     var outStream = new MemoryStream();
                     var zipStream = new DeflateStream(outStream, CompressionMode.Compress);
                     var writer = new StreamWriter(zipStream, System.Text.Encoding.UTF8);
-                    writer.Write(json.ToString());
+                    writer.Write(json);
                     writer.Close();
                     zipStream.Close();
 
@@ -64,15 +64,15 @@ namespace RenvaNex
                 {
                     var result = streamReader.ReadToEnd();
 
-                    string browserResult = result;
+                    string versionText = result;
                     string downloadLink = "";
                     if (result.Contains(' '))
                     {
-                        browserResult = result.Substring(0, result.IndexOf(' '));
+                        versionText = result.Substring(0, result.IndexOf(' '));
                         downloadLink = result.Substring(result.IndexOf(' ') + 1);
                     }
 
-                    Version apiVersion = new Version(browserResult);
+                    Version apiVersion = new Version(versionText);
                     Version appVersion = new Version(Application.ProductVersion);
 
                     if (apiVersion > appVersion)
